@@ -10,7 +10,7 @@ RangeController controller = null;
 controller = new RangeController(navigator, (taskId, address) =>
 {
     var rows = address.Split(':').Select(cell => int.Parse(new string(cell.Where(char.IsDigit).ToArray()))).ToArray();
-    controller.ExcelSelectedRangeContent = sheet[(rows.First() - 1)..rows.Last()];
+    controller.ExcelSelectedRangeContent = sheet[(rows[0] - 1)..rows[^1]];
 });
 navigator.CurrentState.CurrentView = "DataWizardPage";
 var selector = new DataWizardRangeSelector(controller, "DataWizardPage");
