@@ -7,8 +7,8 @@ namespace Talrotro.OfficeTools.UIProcess
     {
         private readonly RangeController controller; 
         private readonly string viewName;
-        private WizardControls.RangeSelectedHandler RangeSelected;
-        private WizardControls.RangeImportedHandler RangeImported;
+        private RangeSelectedHandler RangeSelected;
+        private RangeImportedHandler RangeImported;
 
         public DataWizardRangeSelector(RangeController controller, string viewName)
         {
